@@ -187,4 +187,216 @@ namespace ZenleZa
         [DispId(0x66)]
         object Zdjecie { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x66)] [param: In, MarshalAs(UnmanagedType.Struct)] set; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x66)] [return: MarshalAs(UnmanagedType.Struct)] get; }
     }
+
+    [ComImport, Guid("57AC5D3B-7417-42CD-9656-D8A569157F2D")]
+    public interface _GTA
+    {
+    }
+
+    [ComImport, Guid("52240E87-9412-438C-876A-D0096AD87F40")]
+    public interface _Kolekcja
+    {
+        [DispId(-4)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef=typeof(EnumeratorToEnumVariantMarshaler))]
+        IEnumerator GetEnumerator();
+    }
+
+    [ComImport, Guid("A4A984CA-FAAC-46F4-B4E0-2662C2A4D343")]
+    public interface _Lista
+    {
+    }
+
+    [ComImport, Guid("005D4DD4-8059-4783-B20B-65E26470C60A")]
+    public interface Iterator : _Kolekcja
+    {
+        [DispId(0x65)]
+        int LiczbaElementow { get; }
+    }
+
+    [ComImport, Guid("A8168CC7-BD78-4313-855D-8A40C7EA6738")]
+    public interface TowaryKolekcja : _Kolekcja
+    {
+    }
+
+    public enum TowRodzaj
+    {
+        towTowar = 1,
+        towUsluga = 2,
+        towZwrotne = 4,
+        towKomplet = 8
+    }
+
+    [ComImport, Guid("4B1E4555-20B3-48DA-BFF9-D1AFE970D607")]
+    public interface KontrahenciManager : _GTA
+    {
+        [DispId(0x65)]
+        bool Istnieje([In, MarshalAs(UnmanagedType.Struct)] object Id);
+        [DispId(0x66)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object Wczytaj([In, MarshalAs(UnmanagedType.Struct)] object Id);
+    }
+
+    [ComImport, Guid("EFE0D4D9-019E-46F9-8FD7-0F895B96A6C6")]
+    public interface Subiekt : _GTA
+    {
+        [DispId(0x65)]
+        TowaryManager TowaryManager { get; }
+        [DispId(0x66)]
+        KontrahenciManager KontrahenciManager { get; }
+        [DispId(0x67)]
+        object DanePodmiotu { get; }
+        [DispId(0x68)]
+        object PodmiotNazwa { get; }
+        [DispId(0x69)]
+        object Baza { get; }
+        [DispId(0x6a)]
+        void Zakoncz();
+    }
+
+    [ComImport, Guid("15E6922A-F598-4F94-AC39-7519E931176B")]
+    public interface Towar : _GTA
+    {
+        [DispId(0x65)]
+        object Symbol { get; }
+        [DispId(0x66)]
+        object Nazwa { get; }
+        [DispId(0x67)]
+        object Rodzaj { get; }
+        [DispId(0x68)]
+        object Opis { get; }
+        [DispId(0x69)]
+        object SprzedazVatId { get; }
+        [DispId(0x6a)]
+        object ZakupVatId { get; }
+        [DispId(0x6b)]
+        object PKWiU { get; }
+        [DispId(0x6c)]
+        object SWW { get; }
+        [DispId(0x6d)]
+        object RabatId { get; }
+        [DispId(0x6e)]
+        object SprzedazPrzezWartosc { get; }
+        [DispId(0x6f)]
+        object DostawcaId { get; }
+        [DispId(0x70)]
+        object SymbolUDostawcy { get; }
+        [DispId(0x71)]
+        object NazwaDlaUF { get; }
+        [DispId(0x72)]
+        object PLU { get; }
+        [DispId(0x73)]
+        object CenaOtwarta { get; }
+        [DispId(0x74)]
+        object Wazony { get; }
+        [DispId(0x75)]
+        object KontrolaTerminu { get; }
+        [DispId(0x76)]
+        object StanMin { get; }
+        [DispId(0x77)]
+        object StanMinJm { get; }
+        [DispId(0x78)]
+        object DniWaznosci { get; }
+        [DispId(0x79)]
+        object GrupaId { get; }
+        [DispId(0x7a)]
+        object ModelId { get; }
+        [DispId(0x7b)]
+        object WWW { get; }
+        [DispId(0x7c)]
+        object DoSklepuInternetowego { get; }
+        [DispId(0x7d)]
+        object Wysokosc { get; }
+        [DispId(0x7e)]
+        object Szerokosc { get; }
+        [DispId(0x7f)]
+        object Glebokosc { get; }
+        [DispId(0x80)]
+        object Pole1 { get; }
+        [DispId(0x81)]
+        object Pole2 { get; }
+        [DispId(0x82)]
+        object Pole3 { get; }
+        [DispId(0x83)]
+        object Pole4 { get; }
+        [DispId(0x84)]
+        object Pole5 { get; }
+        [DispId(0x85)]
+        object Pole6 { get; }
+        [DispId(0x86)]
+        object Pole7 { get; }
+        [DispId(0x87)]
+        object Pole8 { get; }
+        [DispId(0x88)]
+        object Uwagi { get; }
+        [DispId(0x89)]
+        object Usuniety { get; }
+        [DispId(0x8a)]
+        object Objetosc { get; }
+        [DispId(0x8b)]
+        object Masa { get; }
+        [DispId(0x8c)]
+        object MasaNetto { get; }
+        [DispId(0x8d)]
+        object Charakterystyka { get; }
+        [DispId(0x8e)]
+        object ZakupJm { get; }
+        [DispId(0x8f)]
+        object ZakupJmInna { get; }
+        [DispId(0x90)]
+        object SprzedazJm { get; }
+        [DispId(0x91)]
+        object SprzedazJmInna { get; }
+        [DispId(0x92)]
+        object DoSerwisuAukcyjnego { get; }
+        [DispId(0x93)]
+        object ProducentId { get; }
+        [DispId(0x94)]
+        object DoSprzedazyMobilnej { get; }
+        [DispId(0x95)]
+        object PodlegaAkcyzie { get; }
+        [DispId(0x96)]
+        object ZaznaczajPodlegaAkcyzie { get; }
+        [DispId(0x97)]
+        object KwotaAkcyzy { get; }
+        [DispId(0x98)]
+        object ObrotMarza { get; }
+        [DispId(0x99)]
+        object IntrastatKodWgCN { get; }
+        [DispId(0x9a)]
+        object IntrastatKrajPochodzeniaId { get; }
+        [DispId(0x9b)]
+        object IntrastatUzupelniajacaJm { get; }
+        [DispId(0x9c)]
+        object OznaczenieJpkVat { get; }
+        [DispId(0x9d)]
+        object FlagaNazwa { get; }
+        [DispId(0x9e)]
+        object FlagaKomentarz { get; }
+        [DispId(0x9f)]
+        object CzasDostawy { get; }
+        [DispId(0xa0)]
+        object CenaKartotekowa { get; }
+        [DispId(0xa1)]
+        object Identyfikator { get; }
+        [DispId(0xa2)]
+        TwMiary Miary { get; }
+        [DispId(0xa3)]
+        TwKodyKreskowe KodyKreskowe { get; }
+        [DispId(0xa4)]
+        TwImport Import { get; }
+        [DispId(0xa5)]
+        TwCeny Ceny { get; }
+        [DispId(0xa6)]
+        TwZakupy Zakupy { get; }
+        [DispId(0xa7)]
+        TwCechy Cechy { get; }
+        [DispId(0xa8)]
+        TwZdjecia Zdjecia { get; }
+        [DispId(0xa9)]
+        TwSkladniki Skladniki { get; }
+        [DispId(0)]
+        object this[[In] string Nazwa] { get; }
+        [DispId(0xaa)]
+        void Zamknij();
+    }
 }
