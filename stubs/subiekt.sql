@@ -77,10 +77,10 @@ CREATE TABLE tw_KodKreskowy (kk_IdTowar int, kk_Kod varchar(20));
 INSERT INTO tw_KodKreskowy VALUES (1, '5901234123501'), (1, '5901234123518'), (2, '5901234123525');
 
 CREATE TABLE tw_JednMiary (jm_IdTowar int, jm_Kod varchar(10), jm_Przelicznik decimal(19,4));
-INSERT INTO tw_JednMiary VALUES (1, 'kg', 1), (1, 'karton', 6), (6, 'karton', 12);
+INSERT INTO tw_JednMiary VALUES (1, 'karton', 6), (6, 'karton', 12), (6, 'zgrzewka', 6);
 
 CREATE TABLE tw_CechaTw (cht_IdTowar int, cht_IdCecha int);
-INSERT INTO tw_CechaTw VALUES (1, 1), (1, 2), (2, 3);
+INSERT INTO tw_CechaTw VALUES (1, 1), (1, 2), (2, 1), (2, 2), (2, 3);
 
 CREATE TABLE tw_Stan (st_TowId int, st_MagId int, st_Stan decimal(19,4));
 INSERT INTO tw_Stan VALUES (1, 1, 120), (1, 2, 15.5), (2, 1, 40), (2, 2, 0), (3, 1, 0), (3, 2, 0), (4, 1, 8), (4, 2, 0),
