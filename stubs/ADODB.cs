@@ -101,6 +101,7 @@ namespace ADODB
 
         public void Close()
         {
+            Kolumny.Clear();
             Wiersze.Clear();
         }
     }
