@@ -226,7 +226,7 @@ namespace zensatia
             this.Name = "Wizrad";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Eksporter Towarów - Subiekt GT";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Wizrad_FormClosing);
             this.groupBoxZdjecia.ResumeLayout(false);
             this.groupBoxZdjecia.PerformLayout();
             this.ResumeLayout(false);

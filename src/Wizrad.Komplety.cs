@@ -104,9 +104,9 @@ namespace zensatia
         {
             string nazwaRabatu = "";
             Recordset rstx = new Recordset();
-            string gabIdSql = "SELECT rt_Nazwa FROM sl_Rabat WHERE rt_id = " + id.ToString();
+            string sql = "SELECT rt_Nazwa FROM sl_Rabat WHERE rt_id = " + id.ToString();
             rstx.CursorLocation = CursorLocationEnum.adUseClient;
-            rstx.Open(gabIdSql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
+            rstx.Open(sql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
             while (!rstx.EOF)
             {
                 nazwaRabatu = rstx.Fields["rt_Nazwa"].Value.ToString();
@@ -119,9 +119,9 @@ namespace zensatia
         {
             string nazwaCechy = "";
             ADODB.Recordset rstx = new ADODB.Recordset();
-            string gabIdSql = "SELECT ctw_Nazwa FROM sl_CechaTw WHERE ctw_Id = " + id;
+            string sql = "SELECT ctw_Nazwa FROM sl_CechaTw WHERE ctw_Id = " + id;
             rstx.CursorLocation = CursorLocationEnum.adUseClient;
-            rstx.Open(gabIdSql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
+            rstx.Open(sql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
             while (!rstx.EOF)
             {
                 nazwaCechy = rstx.Fields["ctw_Nazwa"].Value.ToString();
@@ -134,9 +134,9 @@ namespace zensatia
         {
             string nazwaGrupy = "";
             ADODB.Recordset rstx = new ADODB.Recordset();
-            string gabIdSql = "SELECT grt_Nazwa FROM sl_GrupaTw WHERE grt_Id = " + id.ToString();
+            string sql = "SELECT grt_Nazwa FROM sl_GrupaTw WHERE grt_Id = " + id.ToString();
             rstx.CursorLocation = CursorLocationEnum.adUseClient;
-            rstx.Open(gabIdSql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
+            rstx.Open(sql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
             while (!rstx.EOF)
             {
                 nazwaGrupy = rstx.Fields["grt_Nazwa"].Value.ToString();
@@ -149,9 +149,9 @@ namespace zensatia
         {
             string nazwaModelu = "";
             ADODB.Recordset rstx = new ADODB.Recordset();
-            string gabIdSql = "SELECT mdt_Nazwa FROM sl_ModelTw WHERE mdt_Id = " + id.ToString();
+            string sql = "SELECT mdt_Nazwa FROM sl_ModelTw WHERE mdt_Id = " + id.ToString();
             rstx.CursorLocation = CursorLocationEnum.adUseClient;
-            rstx.Open(gabIdSql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
+            rstx.Open(sql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
             while (!rstx.EOF)
             {
                 nazwaModelu = rstx.Fields["mdt_Nazwa"].Value.ToString();
@@ -164,9 +164,9 @@ namespace zensatia
         {
             string nazwaStawki = "";
             ADODB.Recordset rstx = new ADODB.Recordset();
-            string gabIdSql = "SELECT vat_Stawka FROM sl_StawkaVAT WHERE vat_Id = " + id.ToString();
+            string sql = "SELECT vat_Stawka FROM sl_StawkaVAT WHERE vat_Id = " + id.ToString();
             rstx.CursorLocation = CursorLocationEnum.adUseClient;
-            rstx.Open(gabIdSql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
+            rstx.Open(sql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
             while (!rstx.EOF)
             {
                 nazwaStawki = rstx.Fields["vat_Stawka"].Value.ToString();
@@ -179,9 +179,9 @@ namespace zensatia
         {
             string krajPochodzenia = "";
             ADODB.Recordset rstx = new ADODB.Recordset();
-            string gabIdSql = "SELECT krp_Kod FROM sl_KrajPochodzenia WHERE krp_Id = " + id.ToString();
+            string sql = "SELECT krp_Kod FROM sl_KrajPochodzenia WHERE krp_Id = " + id.ToString();
             rstx.CursorLocation = CursorLocationEnum.adUseClient;
-            rstx.Open(gabIdSql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
+            rstx.Open(sql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
             while (!rstx.EOF)
             {
                 krajPochodzenia = rstx.Fields["krp_Kod"].Value.ToString();
@@ -212,10 +212,10 @@ namespace zensatia
         int IleMaxCech()
         {
             int max = 0;
-            string currIdExcel = "SELECT cht_IdTowar, COUNT(*) as 'sum' FROM [tw_CechaTw] GROUP BY [cht_IdTowar] ORDER BY 'sum' desc";
+            string sql = "SELECT cht_IdTowar, COUNT(*) as 'sum' FROM [tw_CechaTw] GROUP BY [cht_IdTowar] ORDER BY 'sum' desc";
             ADODB.Recordset rst = new ADODB.Recordset();
             rst.CursorLocation = CursorLocationEnum.adUseClient;
-            rst.Open(currIdExcel, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
+            rst.Open(sql, subConn, CursorTypeEnum.adOpenStatic, LockTypeEnum.adLockReadOnly, -1);
             while (!rst.EOF)
             {
                 max = (int)rst.Fields["sum"].Value;

@@ -40,7 +40,7 @@ namespace zensatia
             return result;
         }
 
-        private List<PwAdv> gePwRozszerzone()
+        private List<PwAdv> getPwRozszerzone()
         {
             List<PwAdv> result = new List<PwAdv>();
             try
@@ -226,7 +226,7 @@ namespace zensatia
             rs.Close();
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void Wizrad_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {

@@ -108,7 +108,7 @@ namespace zensatia
 
             row++;
 
-            List<PwAdv> pwRozszerzone = gePwRozszerzone();
+            List<PwAdv> pwRozszerzone = getPwRozszerzone();
 
             foreach (ZenleZa.Towar towarZaznaczony in zaznaczone)
             {
