@@ -25,8 +25,7 @@ namespace zensatia
         private void EksportujKomplety()
         {
             int iloscKompletow = zaznaczoneKpl.LiczbaElementow;
-            TowaryManager towManager;
-            towManager = sub.TowaryManager;
+            TowaryManager towManager = sub.TowaryManager;
             Towar towSkladnik = null;
 
             excelKomplety.Workbook.Worksheets.Add("Arkusz 1");
@@ -44,7 +43,7 @@ namespace zensatia
             {
                 if (backgroundWorker1.CancellationPending) { return; }
                 if (demo && row >= 7) { return; } // to generuje tylko 5 towarów
-                if (komplet.Rodzaj == 8)
+                if (komplet.Rodzaj == (int)TowRodzaj.towKomplet)
                 {
                     // eksport składników kompletu
                     try

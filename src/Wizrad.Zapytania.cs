@@ -113,15 +113,13 @@ namespace zensatia
         private List<string> getKodyDostaw(int idTw)
         {
             List<string> result = new List<string>();
-            string kddostawy = "";
             Recordset rs = new Recordset();
             string sql = "SELECT DISTINCT ob_NumerSeryjny, ob_TowId FROM dok_Pozycja WHERE ob_TowId = " + idTw.ToString() + " and ob_NumerSeryjny != '' and ob_NumerSeryjny is not null and ob_NumerSeryjny != '(z wielu dostaw)'";
             rs.CursorLocation = CursorLocationEnum.adUseClient;
             rs.Open(sql, subConn, CursorTypeEnum.adOpenForwardOnly, LockTypeEnum.adLockReadOnly, -1);
             while (!rs.EOF)
             {
-                kddostawy = rs.Fields["ob_NumerSeryjny"].Value.ToString();
-                result.Add(kddostawy);
+                result.Add(rs.Fields["ob_NumerSeryjny"].Value.ToString());
 
                 rs.MoveNext();
             }

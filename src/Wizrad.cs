@@ -338,8 +338,7 @@ namespace zensatia
                         {
                             if (DBNull.Value.Equals(towarZaznaczony.IntrastatKrajPochodzeniaId) == false)
                             {
-                                string idkraju = getKrajPochodzenia((int)towarZaznaczony.IntrastatKrajPochodzeniaId);
-                                worksheet.Cells[row, col2].Value = idkraju;
+                                worksheet.Cells[row, col2].Value = getKrajPochodzenia(towarZaznaczony.IntrastatKrajPochodzeniaId);
                             }
                         }
                         catch (Exception f)
@@ -585,7 +584,7 @@ namespace zensatia
                         {
                             using (var image = Image.FromStream(new MemoryStream(zdj.Zdjecie)))
                             {
-                                string numer = (towarZaznaczony.Symbol + "_").ToString() + i.ToString();
+                                string numer = towarZaznaczony.Symbol + "_" + i.ToString();
                                 numer = CleanFileName(numer);
 
                                 string SciezkaZdjecia = this.ZdjeciaSciezka + "\\" + numer;
