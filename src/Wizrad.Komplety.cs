@@ -1,22 +1,12 @@
 using ZenleZa;
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Application = System.Windows.Forms.Application;
 using ADODB;
-using ComboBox = System.Windows.Forms.ComboBox;
-using DataTable = System.Data.DataTable;
-using File = System.IO.File;
-using MessageBox = System.Windows.Forms.MessageBox;
-using OfficeOpenXml.Drawing;
 using OfficeOpenXml;
-using ProgressBar = System.Windows.Forms.ProgressBar;
-using System.Security.AccessControl;
 
 namespace zensatia
 {

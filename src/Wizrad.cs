@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.IO;
 using System.Windows.Forms;
 using ADODB;
 using ZenleZa;
 using OfficeOpenXml;
 using System.Linq;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 
